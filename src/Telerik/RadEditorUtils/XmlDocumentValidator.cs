@@ -24,11 +24,13 @@ namespace Telerik.RadEditorUtils
 
       System.IO.Stream streamDoc = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlDoc.OuterXml));
       XmlTextReader reader = new XmlTextReader(streamDoc);
-      // With no resolver, external entities and DTDs are not fetched while reading.
+      // With no resolver, external entities and DTDs are not fetched while reading. The
+      // validating reader gets a resolver that holds nothing and has no fallback: it fetches
+      // nothing either, and Mono reports every document invalid when this one is null.
       reader.XmlResolver = null;
       XmlValidatingReader documentToValidate = new
             XmlValidatingReader(reader);
-      documentToValidate.XmlResolver = null;
+      documentToValidate.XmlResolver = new System.Xml.Resolvers.XmlPreloadedResolver(System.Xml.Resolvers.XmlKnownDtds.None);
       documentToValidate.Schemas.Add(schema);
       documentToValidate.ValidationEventHandler +=
             new ValidationEventHandler(ValidationErrorHandler);
