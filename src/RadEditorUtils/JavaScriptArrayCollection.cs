@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 
 namespace Telerik.WebControls.RadEditorUtils
@@ -7,7 +6,6 @@ namespace Telerik.WebControls.RadEditorUtils
 	/// Typed collection whose items go to the client as one array, e.g. ['a','b']; an empty
 	/// collection gives [].
 	/// </summary>
-	[Serializable]
 	public abstract class JavaScriptArrayCollection : CollectionBase
 	{
 		internal void WriteTo(JavaScriptWriter writer)
