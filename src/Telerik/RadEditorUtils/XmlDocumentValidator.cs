@@ -22,8 +22,7 @@ namespace Telerik.RadEditorUtils
       XmlSchemaCollection schema = new XmlSchemaCollection();
       schema.Add(String.Empty, xsdDoc);
 
-      System.IO.Stream streamDoc = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlDoc.OuterXml));
-      XmlTextReader reader = new XmlTextReader(streamDoc);
+      XmlTextReader reader = new XmlTextReader(new System.IO.StringReader(xmlDoc.OuterXml));
       // With no resolver, external entities and DTDs are not fetched while reading. The
       // validating reader gets a resolver that holds nothing and has no fallback: it fetches
       // nothing either, and Mono reports every document invalid when this one is null.
@@ -63,7 +62,8 @@ namespace Telerik.RadEditorUtils
           ValidationEventArgs args)
     {
       // Each error overwrites the previous one, so only the last error of a check is kept.
-      validationMessage = args.Message;
+      if (args.Severity == XmlSeverityType.Error)
+        validationMessage = args.Message;
     }
 
     private void ClearValidationResult()
