@@ -59,11 +59,11 @@ namespace Telerik.WebControls.RadEditorUtils
 		{
 			//Write root element
 			writer.WriteStartElement("dialogParameters");
-			foreach (string link in this.Keys)
+			foreach (string dialogName in this.Keys)
 			{
 				writer.WriteStartElement("dialog");
-				writer.WriteAttributeString("name", link);
-				this[link].WriteTo(writer);
+				writer.WriteAttributeString("name", dialogName);
+				this[dialogName].WriteTo(writer);
 				writer.WriteEndElement();
 			}
 			//Write end tag
@@ -77,19 +77,19 @@ namespace Telerik.WebControls.RadEditorUtils
 		/// </summary>
 		internal void WriteTo(JavaScriptWriter writer)
 		{
-			bool first = false;
+			bool needsSeparator = false;
 			writer.Write("[");
-			foreach (string link in this.Keys)
+			foreach (string dialogName in this.Keys)
 			{
-				if (first)
+				if (needsSeparator)
 					writer.Write(",");
 				writer.Write("[");
 				// The dialog name passes through the quote-escaping Write overload so a quote
 				// cannot end the string.
-				writer.Write("'{0}',", link);
-				this[link].WriteTo(writer);
+				writer.Write("'{0}',", dialogName);
+				this[dialogName].WriteTo(writer);
 				writer.Write("]");
-				first = true;
+				needsSeparator = true;
 			}
 			writer.Write("]");
 		}	
