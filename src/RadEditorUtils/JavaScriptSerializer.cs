@@ -195,13 +195,13 @@ namespace Telerik.WebControls.RadEditorUtils
 		private void Write(KeyValueCollection collection, JavaScriptWriter writer)
 		{
 			writer.Write("[");
-			bool first = false;
+			bool needsSeparator = false;
 			for (int i = 0; i < collection.Count; i++)
 			{
-				if (first)
+				if (needsSeparator)
 					writer.Write(",");
 				writer.Write("['{0}','{1}']", collection[i].Key, collection[i].Value);
-				first = true;
+				needsSeparator = true;
 			}
 			writer.Write("]");
 		}
